@@ -50,9 +50,9 @@ namespace ImprimeEtiqueta
                             num++;
                         }
                     }
-                    string cpias = args[num];
+                    string copias = args[num];
                     doc.StartPrint("", bpac.PrintOptionConstants.bpoDefaultPrint);
-                    doc.PrintOut(int.Parse(cpias), bpac.PrintOptionConstants.bpoDefaultPrint);
+                    doc.PrintOut(int.Parse(copias), bpac.PrintOptionConstants.bpoDefaultPrint);
                     doc.EndPrint();
                     doc.Close();
 
